@@ -201,6 +201,12 @@ namespace Rocket_Science
         Vector2 starFieldPos5 = new Vector2(640, -4000);
         Vector2 starFieldPos6 = new Vector2(640, -4000);
         Vector2 starFieldPos7 = new Vector2(640, -2000);
+        /// <summary>
+        /// Each level's tiled backgrounds stack upward from (BackX, BackY), continuing its first
+        /// tile at starFieldPos in 2000 steps, so BackX is the X of every starFieldPos.
+        /// </summary>
+        float BackX = 640;
+        float BackY = 0;
         Vector2 marsBackOrigin = new Vector2(640, 2000);
         Vector2 titanBackOrigin = new Vector2(640, 2000);
         Vector2 MenuTabOrigin = new Vector2(250, 250);
