@@ -248,12 +248,6 @@ namespace Rocket_Science
             rocket.ammo = rocket.ammoStatic;
             rocket.speed = rocket.normalSpeed;
 
-            // Enemy rockets are cleared here, so the later loops over enemyRocketList run over an
-            // empty list and change nothing.
-            enemyRocketList.Clear();
-
-            enemyRocketDeleteList.Clear();
-            
             // These values are overwritten again below, so the last assignments (boost 3, speed
             // 10, fuel 4000, ammo 5) are the ones that take effect.
             rocket.ammo = 4;
@@ -311,6 +305,10 @@ namespace Rocket_Science
                 e.fuel = 4500;
                 e.ammo = 10;
             }
+
+            enemyRocketList.Clear();
+
+            enemyRocketDeleteList.Clear();
 
             foreach (Planet p in planetList)
             {

@@ -640,7 +640,7 @@ namespace Rocket_Science
                 if (currentKeyState.IsKeyDown(Keys.Escape))
                 {
                     curtainColor.A = 255;
-                    controlTabPos = new Vector2(600, 460);
+                    controlTabPos = new Vector2(600, 520);
                     controlFXTabSelected = 1;
                     gameState = "Menu";
                 }
@@ -764,7 +764,7 @@ namespace Rocket_Science
 
                 if (!Guide.IsTrialMode)
                 {
-                    if (rocket.wins > enemyRocket.wins)
+                    if (rocket.wins > enemyRaceWins)
                     {
                         raceWon = true;
                     }

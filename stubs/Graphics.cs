@@ -63,7 +63,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public struct Viewport
     {
-        public Viewport(int width, int height)
+        internal Viewport(int width, int height)
         {
             Width = width;
             Height = height;

@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Media;
 using Rocket_Science;
 using Xunit;
 
@@ -22,6 +25,7 @@ namespace RocketScience.Tests
         {
             Guide.SimulateTrialMode = !bought;
             this["randomizer"] = new Random(7);
+            Set(typeof(MediaPlayer), "playing", null);
         }
 
         /// <summary>
@@ -42,6 +46,40 @@ namespace RocketScience.Tests
                 Console.SetOut(stdout);
             }
             return screen.ToString().Replace("\r", "");
+        }
+
+        /// <summary>
+        /// Power-on to the menu: intro video, the trial page for a trial copy, then Start on the start page.
+        /// </summary>
+        public string ToMenu() => Run((Guide.IsTrialMode ? "1441" : "721") + "\nButtons.Start\n");
+
+        /// <summary>
+        /// From power-on into a launched level-1 race: A picks Race, its tab slides out, X launches.
+        /// </summary>
+        public string ToRace() => ToMenu() + Run("Buttons.A\n130\nButtons.X\n");
+
+        public Rockets Rocket => (Rockets)this["rocket"];
+
+        /// <summary>
+        /// Rival 3, the one the race's single-rival rules read.
+        /// </summary>
+        public EnemyRockets Rival => (EnemyRockets)this["enemyRocket"];
+
+        public Vector2 Planet
+        {
+            get => (Vector2)Of(this["planet"], "position");
+            set => Set(this["planet"], "position", value);
+        }
+
+        /// <summary>
+        /// Puts a new object of the game's class type at a position in one of Game1's lists.
+        /// </summary>
+        public object Place(string type, string list, Vector2 position)
+        {
+            object item = Activator.CreateInstance(typeof(Game1).Assembly.GetType("Rocket_Science." + type));
+            Set(item, "position", position);
+            ((IList)this[list]).Add(item);
+            return item;
         }
 
         public object this[string field]
