@@ -83,13 +83,14 @@ namespace Rocket_Science {
         }
 
 		public override void Update(GameTime gameTime) {
-            // Order matters because XNA multiplies row vectors left to right: scale first, then
-            // rotate about the camera origin, then shift. Shifting before rotating would swing the
-            // view around the world origin instead.
+            // Order matters because XNA multiplies row vectors left to right: shift the focus point
+            // to the origin first, then scale and rotate about it, then move it to the screen's
+            // centre. Rotating after the screen shift would swing the view around the world origin.
             transform =
+                Matrix.CreateTranslation(new Vector3(this.position.X, this.position.Y, 0)) *
                 Matrix.CreateScale(new Vector3(this.scale, this.scale, 0)) *
                 Matrix.CreateRotationZ(this.rotation) *
-                Matrix.CreateTranslation(new Vector3((graphicsDevice.Viewport.Width / 2) + this.position.X, (graphicsDevice.Viewport.Height / 2) + this.position.Y, 0));
+                Matrix.CreateTranslation(new Vector3(graphicsDevice.Viewport.Width / 2, graphicsDevice.Viewport.Height / 2, 0));
             base.Update(gameTime);
         }
     }

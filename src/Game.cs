@@ -284,6 +284,12 @@ namespace Rocket_Science
             asteroidList.Clear();
             asteroidDeleteList.Clear();
 
+            astronautList.Clear();
+            astronautDeleteList.Clear();
+
+            greenManList.Clear();
+            greeManDeleteList.Clear();
+
             ufoList.Clear();
             ufoDeleteList.Clear();
 

@@ -182,20 +182,27 @@ namespace Rocket_Science
                 }
             }
             // The ending plays for videoEndingInterval frames and then everything is reset to
-            // level 1 and the menu. When wins equal enemyRaceWins, neither branch runs and the
-            // state stays "End".
+            // level 1 and the menu, with the scores cleared. A tie shows the defeat video.
             if (gameState == "End")
             {
                 ++videoEndingTimer;
                 if (rocket.wins > enemyRaceWins)
                 {
-                    videoPlayer.Play(victory);
+                    // Play restarts a video, so it is issued only on the first ending frame.
+                    if (videoEndingTimer == 1)
+                    {
+                        videoPlayer.Play(victory);
+                    }
                     if (videoEndingTimer > videoEndingInterval)
                     {
                         videoPlayer.Pause();
                         videoEndingTimer = 0;
                         Level = 1;
                         reset();
+                        rocket.wins = 0;
+                        rocket.losses = 0;
+                        enemyRaceLosses = 0;
+                        enemyRaceWins = 0;
                         curtainColor.A = 255;
                         starFieldColor.A = 255;
                         // The tab sound latches are re-armed so each menu tab plays its sound
@@ -228,18 +235,33 @@ namespace Rocket_Science
                         enemyRocket.speed = 10;
                         enemyRocket.number = 3;
                         enemyRocketList.Add(enemyRocket);
+                        // Level 1 objects are spawned here because the race spawn block does not
+                        // handle level 1.
+                        spawnAmmo(40);
+                        spawnBoost(40);
+                        spawnFuel(40);
+                        spawnAsteroid(30);
+                        spawnAstronaut(10);
+                        spawnSatelite(6);
                         gameState = "Menu";
                     }
                 }
-                if (rocket.wins < enemyRaceWins)
+                else
                 {
-                    videoPlayer.Play(defeat);
+                    if (videoEndingTimer == 1)
+                    {
+                        videoPlayer.Play(defeat);
+                    }
                     if (videoEndingTimer > videoEndingInterval)
                     {
                         videoPlayer.Pause();
                         videoEndingTimer = 0;
                         Level = 1;
                         reset();
+                        rocket.wins = 0;
+                        rocket.losses = 0;
+                        enemyRaceLosses = 0;
+                        enemyRaceWins = 0;
                         curtainColor.A = 255;
                         starFieldColor.A = 255;
                         raceTabPos = new Vector2(600, 280);
@@ -264,6 +286,14 @@ namespace Rocket_Science
                         enemyRocket.speed = 10;
                         enemyRocket.number = 3;
                         enemyRocketList.Add(enemyRocket);
+                        // Level 1 objects are spawned here because the race spawn block does not
+                        // handle level 1.
+                        spawnAmmo(40);
+                        spawnBoost(40);
+                        spawnFuel(40);
+                        spawnAsteroid(30);
+                        spawnAstronaut(10);
+                        spawnSatelite(6);
                         gameState = "Menu";
                     }
                 }
@@ -1000,9 +1030,9 @@ namespace Rocket_Science
                 //Multiple racer win
                 if (Guide.IsTrialMode)
                 {
-                    if (enemyRocket.number == 1)
+                    foreach (EnemyRockets rival in enemyRocketList.FindAll(e => e.number == 1))
                     {
-                        if (enemyRocket.position.Y <= planet.position.Y)
+                        if (rival.position.Y <= planet.position.Y)
                         {
                             Level++;
                             reset();
@@ -1025,9 +1055,9 @@ namespace Rocket_Science
                             blastoff = false;
                         }
                     }
-                    if (enemyRocket.number == 2)
+                    foreach (EnemyRockets rival in enemyRocketList.FindAll(e => e.number == 2))
                     {
-                        if (enemyRocket.position.Y <= planet.position.Y)
+                        if (rival.position.Y <= planet.position.Y)
                         {
                             Level++;
                             reset();
@@ -1050,9 +1080,9 @@ namespace Rocket_Science
                             blastoff = false;
                         }
                     }
-                    if (enemyRocket.number == 3)
+                    foreach (EnemyRockets rival in enemyRocketList.FindAll(e => e.number == 3))
                     {
-                        if (enemyRocket.position.Y <= planet.position.Y)
+                        if (rival.position.Y <= planet.position.Y)
                         {
                             Level++;
                             reset();
@@ -1075,9 +1105,9 @@ namespace Rocket_Science
                             blastoff = false;
                         }
                     }
-                    if (enemyRocket.number == 4)
+                    foreach (EnemyRockets rival in enemyRocketList.FindAll(e => e.number == 4))
                     {
-                        if (enemyRocket.position.Y <= planet.position.Y)
+                        if (rival.position.Y <= planet.position.Y)
                         {
                             Level++;
                             reset();
@@ -1106,7 +1136,7 @@ namespace Rocket_Science
                 {
                     // In full mode a rival reaching the planet counts as a loss. This check comes
                     // after the player's check, so on a frame where both arrive, both are counted.
-                    if (enemyRocket.position.Y <= planet.position.Y)
+                    if (enemyRocketList.Exists(e => e.position.Y <= planet.position.Y))
                     {
                         gameState = "Stats";
                         curtainColor.A = 255;
@@ -1617,9 +1647,12 @@ namespace Rocket_Science
                         if (enemyBoostTimer > enemyBoostInterval)
                         {
                             r.speed = r.normalSpeed;
-                            enemyBooster = false;
-                            enemyBoostTimer = 0;
                         }
+                    }
+                    if (enemyBoostTimer > enemyBoostInterval)
+                    {
+                        enemyBooster = false;
+                        enemyBoostTimer = 0;
                     }
 
                     //ENEMY OBSTACLE MOVEMENT
@@ -2092,7 +2125,7 @@ namespace Rocket_Science
                     }
                     // Releasing A ends the shot, which stops bullet range counting. The current
                     // bullet's sprite is hidden.
-                    if (lastPadState.IsButtonUp(Buttons.A))
+                    if (currentGamePadState.IsButtonUp(Buttons.A))
                     {
                         fireButton = false;
                         bullet.color.A = 0;
@@ -2148,124 +2181,130 @@ namespace Rocket_Science
                     }
 
                     //BULLET COLLISION
-                    foreach (Bullet b in bulletList)
+                    foreach (EnemyRockets r in enemyRocketList)
                     {
-                        foreach (EnemyRockets r in enemyRocketList)
+                        if (r.number == 1)
                         {
-                            if (r.number == 1)
+                            // While a rival is not hit, its alpha is kept at 255.
+                            if (!bulletHit)
                             {
-                                // While a rival is not hit, its alpha is kept at 255.
-                                if (!bulletHit)
-                                {
-                                    r.color.A = 255;
-                                }
+                                r.color.A = 255;
+                            }
+                            foreach (Bullet b in bulletList)
+                            {
                                 if (Vector2.Distance(r.position, b.position) < 60)
                                 {
                                     bulletHit = true;
                                     bulletDeleteList.Add(b);
                                 }
-                                // A hit rival drops to noFuelSpeed and cannot boost until its
-                                // immunity interval passes. Meanwhile two timers alternate its
-                                // alpha between 150 and 255 to make it flicker.
-                                if (bulletHit)
-                                {
-                                    r.speed = r.noFuelSpeed;
-                                    enemyBooster = false;
-                                    enemyImmunityTimer++;
-                                    if (enemyImmunityTimer > enemyImmunityInterval)
-                                    {
-                                        r.speed = r.normalSpeed;
-                                        enemyImmunityTimer = 0;
-                                        bulletHit = false;
-                                    }
-                                    enemyImmunityTransparencyTimer++;
-                                    enemyImmunityTransparencyTimer2++;
-                                    // The dimming step runs only before the immunity timer reaches
-                                    // its interval, so the rival ends fully opaque.
-                                    if (enemyImmunityTransparencyTimer > enemyImmunityTransparencyInterval && enemyImmunityTimer < enemyImmunityInterval)
-                                    {
-                                        r.color.A = 150;
-                                        enemyImmunityTransparencyTimer = 0;
-                                    }
-                                    if (enemyImmunityTransparencyTimer2 > enemyImmunityTransparencyInterval2)
-                                    {
-                                        r.color.A = 255;
-                                        enemyImmunityTransparencyTimer2 = 0;
-                                    }
-                                }
                             }
-                            if (r.number == 2)
+                            // A hit rival drops to noFuelSpeed and cannot boost until its
+                            // immunity interval passes. Meanwhile two timers alternate its
+                            // alpha between 150 and 255 to make it flicker.
+                            if (bulletHit)
                             {
-                                if (!bulletHit2)
+                                r.speed = r.noFuelSpeed;
+                                enemyBooster = false;
+                                enemyImmunityTimer++;
+                                if (enemyImmunityTimer > enemyImmunityInterval)
+                                {
+                                    r.speed = r.normalSpeed;
+                                    enemyImmunityTimer = 0;
+                                    bulletHit = false;
+                                }
+                                enemyImmunityTransparencyTimer++;
+                                enemyImmunityTransparencyTimer2++;
+                                // The dimming step runs only before the immunity timer reaches
+                                // its interval, so the rival ends fully opaque.
+                                if (enemyImmunityTransparencyTimer > enemyImmunityTransparencyInterval && enemyImmunityTimer < enemyImmunityInterval)
+                                {
+                                    r.color.A = 150;
+                                    enemyImmunityTransparencyTimer = 0;
+                                }
+                                if (enemyImmunityTransparencyTimer2 > enemyImmunityTransparencyInterval2)
                                 {
                                     r.color.A = 255;
+                                    enemyImmunityTransparencyTimer2 = 0;
                                 }
+                            }
+                        }
+                        if (r.number == 2)
+                        {
+                            if (!bulletHit2)
+                            {
+                                r.color.A = 255;
+                            }
+                            foreach (Bullet b in bulletList)
+                            {
                                 if (Vector2.Distance(r.position, b.position) < 60)
                                 {
                                     bulletHit2 = true;
                                     bulletDeleteList.Add(b);
                                 }
-                                if (bulletHit2)
-                                {
-                                    r.speed = r.noFuelSpeed;
-                                    enemyBooster = false;
-                                    enemyImmunityTimer2++;
-                                    if (enemyImmunityTimer2 > enemyImmunityInterval2)
-                                    {
-                                        r.color.A = 255;
-                                        r.speed = r.normalSpeed;
-                                        enemyImmunityTimer2 = 0;
-                                        bulletHit2 = false;
-                                    }
-                                    enemyImmunityTransparencyTimer3++;
-                                    enemyImmunityTransparencyTimer4++;
-                                    if (enemyImmunityTransparencyTimer3 > enemyImmunityTransparencyInterval3 && enemyImmunityTimer2 < enemyImmunityInterval2)
-                                    {
-                                        r.color.A = 150;
-                                        enemyImmunityTransparencyTimer3 = 0;
-                                    }
-                                    if (enemyImmunityTransparencyTimer4 > enemyImmunityTransparencyInterval4)
-                                    {
-                                        r.color.A = 255;
-                                        enemyImmunityTransparencyTimer4 = 0;
-                                    }
-                                }
                             }
-                            if (r.number == 3)
+                            if (bulletHit2)
                             {
-                                if (!bulletHit3)
+                                r.speed = r.noFuelSpeed;
+                                enemyBooster = false;
+                                enemyImmunityTimer2++;
+                                if (enemyImmunityTimer2 > enemyImmunityInterval2)
                                 {
                                     r.color.A = 255;
+                                    r.speed = r.normalSpeed;
+                                    enemyImmunityTimer2 = 0;
+                                    bulletHit2 = false;
                                 }
+                                enemyImmunityTransparencyTimer3++;
+                                enemyImmunityTransparencyTimer4++;
+                                if (enemyImmunityTransparencyTimer3 > enemyImmunityTransparencyInterval3 && enemyImmunityTimer2 < enemyImmunityInterval2)
+                                {
+                                    r.color.A = 150;
+                                    enemyImmunityTransparencyTimer3 = 0;
+                                }
+                                if (enemyImmunityTransparencyTimer4 > enemyImmunityTransparencyInterval4)
+                                {
+                                    r.color.A = 255;
+                                    enemyImmunityTransparencyTimer4 = 0;
+                                }
+                            }
+                        }
+                        if (r.number == 3)
+                        {
+                            if (!bulletHit3)
+                            {
+                                r.color.A = 255;
+                            }
+                            foreach (Bullet b in bulletList)
+                            {
                                 if (Vector2.Distance(r.position, b.position) < 60)
                                 {
                                     bulletHit3 = true;
                                     bulletDeleteList.Add(b);
                                 }
-                                if (bulletHit3)
+                            }
+                            if (bulletHit3)
+                            {
+                                r.speed = r.noFuelSpeed;
+                                enemyBooster = false;
+                                enemyImmunityTimer3++;
+                                if (enemyImmunityTimer3 > enemyImmunityInterval3)
                                 {
-                                    r.speed = r.noFuelSpeed;
-                                    enemyBooster = false;
-                                    enemyImmunityTimer3++;
-                                    if (enemyImmunityTimer3 > enemyImmunityInterval3)
-                                    {
-                                        r.color.A = 255;
-                                        r.speed = r.normalSpeed;
-                                        enemyImmunityTimer3 = 0;
-                                        bulletHit3 = false;
-                                    }
-                                    enemyImmunityTransparencyTimer5++;
-                                    enemyImmunityTransparencyTimer6++;
-                                    if (enemyImmunityTransparencyTimer5 > enemyImmunityTransparencyInterval5 && enemyImmunityTimer3 < enemyImmunityInterval3)
-                                    {
-                                        r.color.A = 150;
-                                        enemyImmunityTransparencyTimer5 = 0;
-                                    }
-                                    if (enemyImmunityTransparencyTimer6 > enemyImmunityTransparencyInterval6)
-                                    {
-                                        r.color.A = 255;
-                                        enemyImmunityTransparencyTimer6 = 0;
-                                    }
+                                    r.color.A = 255;
+                                    r.speed = r.normalSpeed;
+                                    enemyImmunityTimer3 = 0;
+                                    bulletHit3 = false;
+                                }
+                                enemyImmunityTransparencyTimer5++;
+                                enemyImmunityTransparencyTimer6++;
+                                if (enemyImmunityTransparencyTimer5 > enemyImmunityTransparencyInterval5 && enemyImmunityTimer3 < enemyImmunityInterval3)
+                                {
+                                    r.color.A = 150;
+                                    enemyImmunityTransparencyTimer5 = 0;
+                                }
+                                if (enemyImmunityTransparencyTimer6 > enemyImmunityTransparencyInterval6)
+                                {
+                                    r.color.A = 255;
+                                    enemyImmunityTransparencyTimer6 = 0;
                                 }
                             }
                         }
@@ -2416,61 +2455,60 @@ namespace Rocket_Science
                                 }
                             }
                         }
-                        // Rival bullets are advanced inside the per-rival loop, so with three
-                        // rivals each bullet moves and ages three times a frame. They are removed
-                        // at a distance count of 300 or on hitting the player.
-                        foreach (EnemyBullet b in enemyBulletList)
+                    }
+                    // Rival bullets are advanced once a frame, after every rival has had its turn
+                    // to fire. They are removed at a distance count of 300 or on hitting the player.
+                    foreach (EnemyBullet b in enemyBulletList)
+                    {
+                        b.position.Y = b.position.Y - (float)Math.Cos(b.rotation) * b.speed;
+                        b.position2.Y = b.position2.Y - (float)Math.Cos(b.rotation) * b.speed;
+                        b.distance++;
+                        if (b.distance > 300)
                         {
-                            b.position.Y = b.position.Y - (float)Math.Cos(b.rotation) * b.speed;
-                            b.position2.Y = b.position2.Y - (float)Math.Cos(b.rotation) * b.speed;
-                            b.distance++;
-                            if (b.distance > 300)
-                            {
-                                enemyBulletDeleteList.Add(b);
-                                b.distance = 0;
-                            }
-                            if (Vector2.Distance(rocket.position, b.position) < 120)
-                            {
-                                EnemyBulletHit = true;
-                                enemyBulletDeleteList.Add(b);
-                            }
+                            enemyBulletDeleteList.Add(b);
+                            b.distance = 0;
                         }
-                        foreach (EnemyBullet b in enemyBulletDeleteList)
+                        if (Vector2.Distance(rocket.position, b.position) < 120)
                         {
-                            enemyBulletList.Remove(b);
+                            EnemyBulletHit = true;
+                            enemyBulletDeleteList.Add(b);
                         }
+                    }
+                    foreach (EnemyBullet b in enemyBulletDeleteList)
+                    {
+                        enemyBulletList.Remove(b);
+                    }
 
-                        if (!EnemyBulletHit)
+                    if (!EnemyBulletHit)
+                    {
+                        rocket.color.A = 255;
+                    }
+                    // After a hit, the player runs at noFuelSpeed and flickers between alpha
+                    // 150 and 255 until immunityInterval frames have passed. Then normal speed
+                    // returns.
+                    if (EnemyBulletHit)
+                    {
+                        booster = false;
+                        rocket.speed = rocket.noFuelSpeed;
+                        immunityTransparencyTimer++;
+                        immunityTransparencyTimer2++;
+                        if (immunityTransparencyTimer > immunityTransparencyInterval)
+                        {
+                            rocket.color.A = 150;
+                            immunityTransparencyTimer = 0;
+                        }
+                        if (immunityTransparencyTimer2 > immunityTransparencyInterval2)
                         {
                             rocket.color.A = 255;
+                            immunityTransparencyTimer2 = 0;
                         }
-                        // After a hit, the player runs at noFuelSpeed and flickers between alpha
-                        // 150 and 255 until immunityInterval frames have passed. Then normal speed
-                        // returns.
-                        if (EnemyBulletHit)
+                        immunityTimer++;
+                        if (immunityTimer > immunityInterval)
                         {
-                            booster = false;
-                            rocket.speed = rocket.noFuelSpeed;
-                            immunityTransparencyTimer++;
-                            immunityTransparencyTimer2++;
-                            if (immunityTransparencyTimer > immunityTransparencyInterval)
-                            {
-                                rocket.color.A = 150;
-                                immunityTransparencyTimer = 0;
-                            }
-                            if (immunityTransparencyTimer2 > immunityTransparencyInterval2)
-                            {
-                                rocket.color.A = 255;
-                                immunityTransparencyTimer2 = 0;
-                            }
-                            immunityTimer++;
-                            if (immunityTimer > immunityInterval)
-                            {
-                                rocket.color.A = 255;
-                                EnemyBulletHit = false;
-                                rocket.speed = rocket.normalSpeed;
-                                immunityTimer = 0;
-                            }
+                            rocket.color.A = 255;
+                            EnemyBulletHit = false;
+                            rocket.speed = rocket.normalSpeed;
+                            immunityTimer = 0;
                         }
                     }
 

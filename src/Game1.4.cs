@@ -709,9 +709,8 @@ namespace Rocket_Science
                         spriteBatch.Draw(TEXbButton,new Vector2(900, 580), Color.White);
                         spriteBatch.DrawString(BoostNowFont, BoostNow, new Vector2(1000, 600), Color.Red);
                     }
-                    // Before launch, the launch hint takes the same spot. If it showed together
-                    // with the shoot hint, the two would overlap, since both can be true on level
-                    // 1.
+                    // Before launch, the launch hint takes the same spot, so the shoot hint waits
+                    // for the launch.
                     if (blastoff == false)
                     {
 
@@ -719,7 +718,7 @@ namespace Rocket_Science
                         spriteBatch.Draw(TEXxButton, new Vector2(900, 580), Color.White);
                         spriteBatch.DrawString(BoostNowFont, LaunchNow, new Vector2(1000, 600), Color.Blue);
                     }
-                    if(shootHint == true && Level == 1)
+                    if(shootHint == true && Level == 1 && blastoff == true)
                     {
                         spriteBatch.Draw(TEXabutton,new Vector2(900, 580), Color.White);
                         spriteBatch.DrawString(BoostNowFont, ShootNow, new Vector2(1000 , 600), Color.Green);
@@ -743,7 +742,6 @@ namespace Rocket_Science
             {
                 
                 spriteBatch.Draw(TEXstory, new Vector2(0, 0), Color.White);
-                spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), curtainColor);
                 // The story lines are placed relative to storyText. Changing that one value
                 // scrolls the whole block. The gaps of 100 rather than 50 mark paragraph breaks.
                 spriteBatch.DrawString(storyFont, "Welcome.", new Vector2(200, storyText), Color.White);
@@ -766,6 +764,7 @@ namespace Rocket_Science
                 spriteBatch.DrawString(storyFont, "to race across the Galaxy.", new Vector2(200, storyText + 1050), Color.White);
                 spriteBatch.DrawString(storyFont, "Beat the competing space teams and prove that your rocket is the fastest.", new Vector2(200, storyText + 1100), Color.White);
                 spriteBatch.DrawString(storyFont, "Good luck and Godspeed.", new Vector2(200, storyText + 1200), Color.White);
+                spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), curtainColor);
 
             }
 

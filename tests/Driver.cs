@@ -65,6 +65,17 @@ namespace RocketScience.Tests
         /// </summary>
         public EnemyRockets Rival => (EnemyRockets)this["enemyRocket"];
 
+        /// <summary>
+        /// The first rival in the list with this number.
+        /// </summary>
+        public EnemyRockets RivalNumber(int number)
+        {
+            foreach (EnemyRockets rival in (IEnumerable)this["enemyRocketList"])
+                if (rival.number == number)
+                    return rival;
+            return null;
+        }
+
         public Vector2 Planet
         {
             get => (Vector2)Of(this["planet"], "position");

@@ -213,7 +213,9 @@ namespace RocketScience.Tests
             Assert.Equal(new HashSet<byte> { 150, 255 }, alphas);
             Assert.Equal(game.Rocket.noFuelSpeed, game.Rocket.speed);
 
-            game.Run("280\n");
+            game.Run("270\n");
+            Assert.Equal(game.Rocket.noFuelSpeed, game.Rocket.speed);
+            game.Run("10\n");
             Assert.Equal(game.Rocket.normalSpeed, game.Rocket.speed);
             Assert.Equal(255, game.Rocket.color.A);
         }
@@ -244,6 +246,7 @@ namespace RocketScience.Tests
             Assert.Equal(0, game.Rocket.wins);
             Assert.Equal(0, game["enemyRaceWins"]);
             Assert.NotEmpty((IList)game["ammoList"]);
+            Assert.Equal(9, ((IList)game["astronautList"]).Count);
 
             game.Run("Buttons.Start\nButtons.Back\n");
             Assert.Equal("Menu", game["gameState"]);
@@ -307,11 +310,16 @@ namespace RocketScience.Tests
             game.Run("\n");
             Assert.Equal("Menu", game["gameState"]);
             Assert.Equal(1, game["Level"]);
+            Assert.Equal(0, game.Rocket.wins);
+            Assert.NotEmpty((IList)game["fuelList"]);
 
+            game.Rocket.wins = 2;
             game["enemyRaceWins"] = 2;
             game["Level"] = 7;
             game["gameState"] = "Stats";
             Assert.Contains("+Video\\defeated", game.Run("Buttons.A\n\n"));
+            game.Run("1200\n");
+            Assert.Equal("Menu", game["gameState"]);
         }
     }
 }

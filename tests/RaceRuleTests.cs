@@ -85,10 +85,7 @@ namespace RocketScience.Tests
         {
             using Driver game = new Driver();
             game.ToRace();
-            EnemyRockets rival = null;
-            foreach (EnemyRockets r in (IEnumerable)game["enemyRocketList"])
-                if (r.number == 1)
-                    rival = r;
+            EnemyRockets rival = game.RivalNumber(1);
             object hit = game.Place("Bullet", "bulletList", rival.position);
             Vector2 away = new Vector2(1000, game.Rocket.position.Y - 500);
             object shot = game.Place("Bullet", "bulletList", away);
@@ -101,6 +98,35 @@ namespace RocketScience.Tests
             Assert.False(Holds(game, "asteroidList", asteroid));
             Assert.False(Holds(game, "bulletList", shot));
             Assert.True((bool)game["explosion"]);
+
+            ((IList)game["bulletList"]).Clear();
+            EnemyRockets second = game.RivalNumber(2);
+            game.Place("Asteroid", "asteroidList", second.position);
+            game.Run("\n");
+            Assert.Equal(second.noFuelSpeed, second.speed);
+
+            game.Run("300\n");
+            Assert.Equal(rival.normalSpeed, rival.speed);
+            Assert.Equal(second.normalSpeed, second.speed);
+        }
+
+        [Fact]
+        public void ARivalBoostSpeedsUpEveryRivalAndEndsForEveryRival()
+        {
+            using Driver game = new Driver();
+            game.ToRace();
+            game["enemyBooster"] = true;
+            IEnumerable rivals = (IEnumerable)game["enemyRocketList"];
+
+            game.Run("\n");
+            foreach (EnemyRockets rival in rivals)
+                Assert.Equal(rival.boostSpeed, rival.speed);
+
+            game["enemyBoostTimer"] = 600;
+            game.Run("\n");
+            Assert.False((bool)game["enemyBooster"]);
+            foreach (EnemyRockets rival in rivals)
+                Assert.Equal(rival.normalSpeed, rival.speed);
         }
 
         [Fact]
@@ -109,10 +135,7 @@ namespace RocketScience.Tests
             using Driver game = new Driver();
             game.ToRace();
             game.Run("100\n");
-            EnemyRockets rival = null;
-            foreach (EnemyRockets r in (IEnumerable)game["enemyRocketList"])
-                if (r.number == 1)
-                    rival = r;
+            EnemyRockets rival = game.RivalNumber(1);
             foreach (string reference in new[] { "fuel", "ammo", "boost", "asteroid", "satelite" })
                 Driver.Set(game[reference], "position", new Vector2(640, -1000000));
 
@@ -128,16 +151,20 @@ namespace RocketScience.Tests
         }
 
         [Fact]
-        public void RivalThreeReachingThePlanetStartsTheNextTrialLevel()
+        public void AnyRivalReachingThePlanetStartsTheNextTrialLevel()
         {
             using Driver game = new Driver();
             game.ToRace();
 
             game.Rival.position.Y = game.Planet.Y;
             game.Run("\n");
-
             Assert.Equal(2, game["Level"]);
             Assert.Equal("Started", game["gameState"]);
+
+            game.Run("Buttons.X\n");
+            game.RivalNumber(1).position.Y = game.Planet.Y;
+            game.Run("\n");
+            Assert.Equal(3, game["Level"]);
         }
 
         [Fact]
@@ -164,7 +191,8 @@ namespace RocketScience.Tests
             game.ToRace();
             game.Rocket.wins = 1;
             game["enemyRaceWins"] = 3;
-            game.Rival.position.Y = game.Planet.Y;
+            game.RivalNumber(1).position.Y = game.Planet.Y;
+            game.RivalNumber(2).position.Y = game.Planet.Y;
 
             string screen = game.Run("\n");
             Assert.Contains("+\"Level Losses : 1\" +\"Opposition Level Wins : 4\"", screen);
