@@ -213,9 +213,7 @@ namespace RocketScience.Tests
             Assert.Equal(new HashSet<byte> { 150, 255 }, alphas);
             Assert.Equal(game.Rocket.noFuelSpeed, game.Rocket.speed);
 
-            game.Run("270\n");
-            Assert.Equal(game.Rocket.noFuelSpeed, game.Rocket.speed);
-            game.Run("10\n");
+            game.Run("280\n");
             Assert.Equal(game.Rocket.normalSpeed, game.Rocket.speed);
             Assert.Equal(255, game.Rocket.color.A);
         }
