@@ -116,9 +116,9 @@ namespace Rocket_Science
 
                     // Every level draws the same planetList and changes only the texture index, 1
                     // to 7. TEXplanet must therefore hold an entry at each index the level uses.
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[1], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[1], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                 }
                 // The tile stack starts at starFieldPos2, then runs from BackY - 6000 to BackY -
@@ -183,9 +183,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXmarsBack, new Vector2(BackX, BackY - 114000), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
                     spriteBatch.Draw(TEXmarsBack, new Vector2(BackX, BackY - 116000), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[2], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[2], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     // The surface is drawn after the background and planets so it sits in front of
                     // them at the bottom of the scene.
@@ -257,9 +257,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 117800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 119800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[3], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[3], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     spriteBatch.Draw(TEXmarsSurface, new Vector2(0, 200), Color.White);
                 }
@@ -325,9 +325,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXtritonBack, new Vector2(BackX, BackY - 114000), null, starFieldColor, titanBackRot, titanBackOrigin, titanBackScale, SpriteEffects.FlipVertically, 0);
                     spriteBatch.Draw(TEXtritonBack, new Vector2(BackX, BackY - 116000), null, starFieldColor, titanBackRot, titanBackOrigin, titanBackScale, SpriteEffects.None, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[4], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[4], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     spriteBatch.Draw(TEXioSurface, new Vector2(0, 290), Color.White);
                 }
@@ -398,9 +398,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXtitanBack, new Vector2(BackX, BackY - 124000), null, starFieldColor, titanBackRot, titanBackOrigin, titanBackScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXtitanSkyFade, new Vector2(BackX - 0, BackY - 2000), null, Color.White, titanBackRot, titanBackOrigin, titanBackScale, SpriteEffects.None, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[5], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[5], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     spriteBatch.Draw(TEXtitanSurface, new Vector2(0, 0), Color.White);
                 }
@@ -408,71 +408,71 @@ namespace Rocket_Science
                 // reverse of most levels. The alternation still holds.
                 if (Level == 6)
                 {
-                    spriteBatch.Draw(TEXmirandaBack, starFieldPos6, null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 6000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 8000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 10000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 12000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 14000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 16000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 18000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 20000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 22000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 24000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 26000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 28000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 30000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 32000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 34000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 36000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 38000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 40000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 42000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 44000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 46000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 48000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 50000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 52000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 54000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 56000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 58000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 60000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 62000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 64000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 66000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 68000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 70000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 72000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 74000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 76000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 78000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 80000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 82000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 84000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 86000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 88000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 90000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 92000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 94000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 96000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 98000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 100000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 102000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 104000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 106000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 108000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 110000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 112000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 114000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 116000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 118000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 120000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 122000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 124000), null, starFieldColor, marindaRot, marindaBackOrig, marindaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, starFieldPos6, null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 6000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 8000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 10000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 12000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 14000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 16000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 18000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 20000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 22000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 24000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 26000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 28000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 30000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 32000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 34000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 36000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 38000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 40000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 42000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 44000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 46000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 48000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 50000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 52000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 54000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 56000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 58000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 60000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 62000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 64000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 66000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 68000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 70000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 72000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 74000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 76000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 78000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 80000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 82000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 84000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 86000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 88000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 90000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 92000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 94000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 96000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 98000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 100000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 102000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 104000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 106000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 108000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 110000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 112000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 114000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 116000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 118000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 120000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 122000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmirandaBack, new Vector2(BackX, BackY - 124000), null, starFieldColor, mirandaRot, mirandaBackOrig, mirandaScale, SpriteEffects.FlipVertically, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[6], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[6], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     spriteBatch.Draw(TEXmirandaSurface, new Vector2(0, 0), Color.White);
                 }
@@ -542,9 +542,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXplutoBack, new Vector2(BackX, BackY - 122000), null, starFieldColor, plutoRot, plutoBackOrig, plutoScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXplutoBack, new Vector2(BackX, BackY - 124000), null, starFieldColor, plutoRot, plutoBackOrig, plutoScale, SpriteEffects.FlipVertically, 0);
 
-                    foreach (Planet edr in planetList)
+                    foreach (Planet p in planetList)
                     {
-                        spriteBatch.Draw(TEXplanet[7], edr.position, null, edr.color, edr.rotation, edr.origin, edr.scale, SpriteEffects.None, 0);
+                        spriteBatch.Draw(TEXplanet[7], p.position, null, p.color, p.rotation, p.origin, p.scale, SpriteEffects.None, 0);
                     }
                     spriteBatch.Draw(TEXtritonSurface, new Vector2(0, 150), Color.White);
                 }
@@ -558,35 +558,35 @@ namespace Rocket_Science
                 {
                     spriteBatch.Draw(TEXastronaut1, ast.position, null, ast.color, ast.rotation, ast.origin, ast.scale, SpriteEffects.None, 0);
                 }
-                foreach (GreenMan ufo in greenManList)
+                foreach (GreenMan g in greenManList)
                 {
-                    spriteBatch.Draw(TEXgreenMan, ufo.position, null, ufo.color, ufo.rotation, ufo.origin, ufo.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXgreenMan, g.position, null, g.color, g.rotation, g.origin, g.scale, SpriteEffects.None, 0);
                 }
                 foreach (UFO ufo in ufoList)
                 {
                     spriteBatch.Draw(TEXufo, ufo.position, null, ufo.color, ufo.rotation, ufo.origin, ufo.scale, SpriteEffects.None, 0);
                 }
-                foreach (Satelite ufo in sateliteList)
+                foreach (Satelite s in sateliteList)
                 {
-                    spriteBatch.Draw(TEXsatelite, ufo.position, null, ufo.color, ufo.rotation, ufo.origin, ufo.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXsatelite, s.position, null, s.color, s.rotation, s.origin, s.scale, SpriteEffects.None, 0);
                 }
-                foreach (Comet ufo in cometList)
+                foreach (Comet c in cometList)
                 {
                     // All comets share one animation frame index, so every comet shows the same
                     // frame at the same time. cometCounter must stay within the TEXcomet array.
-                    spriteBatch.Draw(TEXcomet[cometCounter], ufo.position, null, ufo.color, ufo.rotation, ufo.origin, ufo.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXcomet[cometCounter], c.position, null, c.color, c.rotation, c.origin, c.scale, SpriteEffects.None, 0);
                 }
                 foreach (Fuel fuel in fuelList)
                 {
                     spriteBatch.Draw(TEXfuel, fuel.position, null, fuel.color, fuel.rotation, fuel.origin, fuel.scale, SpriteEffects.None, 0);
                 }
-                foreach (Ammo fuel in ammoList)
+                foreach (Ammo a in ammoList)
                 {
-                    spriteBatch.Draw(TEXammo, fuel.position, null, fuel.color, fuel.rotation, fuel.origin, fuel.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXammo, a.position, null, a.color, a.rotation, a.origin, a.scale, SpriteEffects.None, 0);
                 }
-                foreach (Boost fuel in boostList)
+                foreach (Boost b in boostList)
                 {
-                    spriteBatch.Draw(TEXboost, fuel.position, null, fuel.color, fuel.rotation, fuel.origin, fuel.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXboost, b.position, null, b.color, b.rotation, b.origin, b.scale, SpriteEffects.None, 0);
                 }
                 // Each bullet carries two positions and is drawn twice, so one bullet object shows
                 // as a pair of shots.
@@ -595,18 +595,18 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXbullet, bul.position, null, bul.color, bul.rotation, bul.origin, bul.scale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXbullet, bul.position2, null, bul.color, bul.rotation, bul.origin, bul.scale, SpriteEffects.None, 0);
                 }
-                foreach (EnemyRockets rr in enemyRocketList)
+                foreach (EnemyRockets r in enemyRocketList)
                 {
                     // Before launch a shadow is drawn under each rival rocket. The alpha is set to
                     // 150 on color2 each frame, so the shadow is partly see-through whatever alpha
                     // color2 had. It is drawn before the fuselage so the rocket covers it.
                     if(blastoff==false)
                      {
-                     rr.color2.A = 150;
-                     spriteBatch.Draw(TEXshadow, new Vector2(rr.position.X, rr.position.Y), null, rr.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
+                     r.color2.A = 150;
+                     spriteBatch.Draw(TEXshadow, new Vector2(r.position.X, r.position.Y), null, r.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
                      }
 
-                    spriteBatch.Draw(TEXrocketFuselage[1], rr.position, null, rr.color, rr.rotation, rr.origin, rr.scale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXrocketFuselage[1], r.position, null, r.color, r.rotation, r.origin, r.scale, SpriteEffects.None, 0);
                 }
                 // The player's shadow follows the same rule as the rivals': it appears only before
                 // launch, at alpha 150.
@@ -620,9 +620,9 @@ namespace Rocket_Science
                 // the flameChange frame index, which must stay within TEXflames.
                 if (blastoff)
                 {
-                foreach (EnemyRockets rr in enemyRocketList)
+                foreach (EnemyRockets r in enemyRocketList)
                 {
-                    spriteBatch.Draw(TEXflames[flameChange], new Vector2(rr.position.X, rr.position.Y), null, flames2, flamesRot2, new Vector2(103, -50), 0.8f, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXflames[flameChange], new Vector2(r.position.X, r.position.Y), null, flames2, flamesRot2, new Vector2(103, -50), 0.8f, SpriteEffects.None, 0);
                 }
                 spriteBatch.Draw(TEXflames[flameChange], new Vector2(rocket.position.X, rocket.position.Y), null, flames1, flamesRot1, new Vector2(103, -48), 0.8f, SpriteEffects.None, 0);
                 }
@@ -695,9 +695,9 @@ namespace Rocket_Science
 
                     if (blastoff == true)
                     {
-                        foreach (Arrow aa in arrowList)
+                        foreach (Arrow a in arrowList)
                         {
-                            spriteBatch.Draw(TEXarrow, aa.position, null, aa.color, aa.rotation, aa.origin, aa.scale, SpriteEffects.None, 0);
+                            spriteBatch.Draw(TEXarrow, a.position, null, a.color, a.rotation, a.origin, a.scale, SpriteEffects.None, 0);
                         }
                     }
 
@@ -738,7 +738,7 @@ namespace Rocket_Science
                 spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), curtainColor);
             }
 
-            if (gameState == "Menu2")
+            if (gameState == "Story")
             {
                 
                 spriteBatch.Draw(TEXstory, new Vector2(0, 0), Color.White);
@@ -768,7 +768,7 @@ namespace Rocket_Science
 
             }
 
-            if (gameState == "Menu3")
+            if (gameState == "Controls")
             {
                 spriteBatch.Draw(TEXcontrols, new Vector2(0, 0), Color.White);
                 spriteBatch.Draw(TEXcurtain, new Rectangle(0, 0, screenWidth, screenHeight), curtainColor);

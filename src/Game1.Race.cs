@@ -288,7 +288,7 @@ namespace Rocket_Science
             astronautDeleteList.Clear();
 
             greenManList.Clear();
-            greeManDeleteList.Clear();
+            greenManDeleteList.Clear();
 
             ufoList.Clear();
             ufoDeleteList.Clear();

@@ -431,7 +431,7 @@ namespace Rocket_Science
                         if (MenuChangeTimer > MenuChangeInterval)
                         {
                             curtainColor.A = 255;
-                            gameState = "Menu2";
+                            gameState = "Story";
                             MenuChangeTimer = 0;
                             storyTabSelected = false;
                         }
@@ -451,7 +451,7 @@ namespace Rocket_Science
                         if (MenuChangeTimer > MenuChangeInterval)
                         {
                             curtainColor.A = 255;
-                            gameState = "Menu3";
+                            gameState = "Controls";
                             MenuChangeTimer = 0;
                             controlTabSelected = false;
                         }
@@ -480,7 +480,7 @@ namespace Rocket_Science
                     }
                 }
             }
-            if (gameState == "Menu2")
+            if (gameState == "Story")
             {
                 // B leaves the story page. It stops the narration, rewinds its timer, and restores
                 // the story tab so the page can be entered again.
@@ -496,7 +496,7 @@ namespace Rocket_Science
                     gameState = "Menu";
                 }
             }
-            if (gameState == "Menu3")
+            if (gameState == "Controls")
             {
                 if (currentGamePadState.IsButtonDown(Buttons.B) && lastPadState.IsButtonUp(Buttons.B))
                 {
@@ -664,7 +664,7 @@ namespace Rocket_Science
             }
 
             //Control Panel
-            if (gameState == "Menu3")
+            if (gameState == "Controls")
             {
                 // Escape is a keyboard alternative to B for leaving the controls page.
                 if (currentKeyState.IsKeyDown(Keys.Escape))
@@ -677,7 +677,7 @@ namespace Rocket_Science
             }
             
             //Story page
-            if (gameState == "Menu2")
+            if (gameState == "Story")
             {
                 // The story text scrolls up 0.36 pixels per frame.
                 storyText = storyText - 0.36f;

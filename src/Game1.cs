@@ -96,7 +96,7 @@ namespace Rocket_Science
         List<Satelite> sateliteDeleteList = new List<Satelite>();
 
         List<GreenMan> greenManList = new List<GreenMan>();
-        List<GreenMan> greeManDeleteList = new List<GreenMan>();
+        List<GreenMan> greenManDeleteList = new List<GreenMan>();
 
         List<UFO> ufoList = new List<UFO>();
         List<UFO> ufoDeleteList = new List<UFO>();
@@ -217,7 +217,7 @@ namespace Rocket_Science
         Vector2 spaceOrig = new Vector2(640, 2000);
         Vector2 ExplosionOrig = new Vector2(160, 120);
         Vector2 IoBackOrig = new Vector2(640, 2000);
-        Vector2 marindaBackOrig = new Vector2(640, 2000);
+        Vector2 mirandaBackOrig = new Vector2(640, 2000);
         Vector2 plutoBackOrig = new Vector2(640, 2000);
         Vector2 aButtonOrig = new Vector2(40, 40);
         Vector2 arrowPos = new Vector2(0, 600);
@@ -250,8 +250,8 @@ namespace Rocket_Science
         float SpaceScale = 1;
         float IobackScale = 1;
         float IobackRot = 0;
-        float marindaRot = 0;
-        float marindaScale = 1;
+        float mirandaRot = 0;
+        float mirandaScale = 1;
         float plutoRot = 0;
         float plutoScale = 1;
         float aButtonScale = 0.8f;

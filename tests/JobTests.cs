@@ -87,7 +87,7 @@ namespace RocketScience.Tests
             Assert.Contains("+Menus\\StoryTab", screen);
 
             game.Run("Keys.Enter\n120\n");
-            Assert.Equal("Menu2", game["gameState"]);
+            Assert.Equal("Story", game["gameState"]);
         }
 
         [Fact]
@@ -104,7 +104,7 @@ namespace RocketScience.Tests
             Assert.Equal(new Vector2(600, 520), game["controlTabPos"]);
 
             game.Run("Buttons.A\n120\n");
-            Assert.Equal("Menu3", game["gameState"]);
+            Assert.Equal("Controls", game["gameState"]);
             game.Run("Keys.Escape\n");
             Assert.Equal("Menu", game["gameState"]);
             Assert.Equal(new Vector2(600, 520), game["controlTabPos"]);
