@@ -242,9 +242,9 @@ namespace Rocket_Science
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 87800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 89800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 91800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, (BackY - 93800)), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
-                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, (BackY - 95800)), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
-                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, (BackY - 97800)), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 93800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 95800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
+                    spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 97800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 99800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 101800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.None, 0);
                     spriteBatch.Draw(TEXmarsSpace, new Vector2(BackX, BackY - 103800), null, starFieldColor, marsBackRot, marsBackOrigin, marsbackScale, SpriteEffects.FlipVertically, 0);
@@ -603,7 +603,7 @@ namespace Rocket_Science
                     if(blastoff==false)
                      {
                      r.color2.A = 150;
-                     spriteBatch.Draw(TEXshadow, new Vector2(r.position.X, r.position.Y), null, r.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
+                     spriteBatch.Draw(TEXshadow, r.position, null, r.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
                      }
 
                     spriteBatch.Draw(TEXrocketFuselage[1], r.position, null, r.color, r.rotation, r.origin, r.scale, SpriteEffects.None, 0);
@@ -613,7 +613,7 @@ namespace Rocket_Science
                 if (blastoff==false)
                  {
                  rocket.color2.A = 150;
-                 spriteBatch.Draw(TEXshadow, new Vector2(rocket.position.X, rocket.position.Y), null, rocket.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
+                 spriteBatch.Draw(TEXshadow, rocket.position, null, rocket.color2, flamesRot2, new Vector2(80, -145), 0.3f, SpriteEffects.None, 0);
                  }
                 // Flames replace the shadows once blastoff is set. They are drawn before the
                 // player's fuselage, so the rocket body covers the flame base. All rockets share
@@ -622,9 +622,9 @@ namespace Rocket_Science
                 {
                 foreach (EnemyRockets r in enemyRocketList)
                 {
-                    spriteBatch.Draw(TEXflames[flameChange], new Vector2(r.position.X, r.position.Y), null, flames2, flamesRot2, new Vector2(103, -50), 0.8f, SpriteEffects.None, 0);
+                    spriteBatch.Draw(TEXflames[flameChange], r.position, null, flames2, flamesRot2, new Vector2(103, -50), 0.8f, SpriteEffects.None, 0);
                 }
-                spriteBatch.Draw(TEXflames[flameChange], new Vector2(rocket.position.X, rocket.position.Y), null, flames1, flamesRot1, new Vector2(103, -48), 0.8f, SpriteEffects.None, 0);
+                spriteBatch.Draw(TEXflames[flameChange], rocket.position, null, flames1, flamesRot1, new Vector2(103, -48), 0.8f, SpriteEffects.None, 0);
                 }
                 foreach (Bullet bul in bulletList)
                 {
@@ -670,9 +670,7 @@ namespace Rocket_Science
             {
                     // This is the straight-line distance from the rocket to the planet. It drives
                     // the progress bar below.
-                    float dPlanet = 0;
-
-                    dPlanet = Vector2.Distance(rocket.position, planet.position);
+                    float dPlanet = Vector2.Distance(rocket.position, planet.position);
                     spriteBatch.DrawString(fuelFont, fuelMeter, FuelMeterPos, Color.Yellow);
                     spriteBatch.DrawString(ammoFont, ammoMeter, ammoMeterPos, Color.Blue);
                     spriteBatch.DrawString(boostFont, boostMeter, boostMeterPos, Color.Red);
@@ -820,7 +818,7 @@ namespace Rocket_Science
 
             // Bloom pass, part one. The finished frame in rTarg is drawn through the bloomatic
             // effect into the smaller bloomTarg, using bloomDepth. The source rectangle is
-            // screenWidth by 768 and the destination is 256 by 256, so the glow is built at low
+            // screenWidth by screenHeight and the destination is 256 by 256, so the glow is built at low
             // resolution.
             if (bloom)
             {
@@ -840,7 +838,7 @@ namespace Rocket_Science
                 spriteBatch.Begin(SpriteBlendMode.None, SpriteSortMode.Immediate, SaveStateMode.SaveState);
                 EffectPass pass = bloomatic.CurrentTechnique.Passes[0];
                 pass.Begin();
-                spriteBatch.Draw(rTarg.GetTexture(), new Rectangle(0, 0, 256, 256), new Rectangle(0, 0, screenWidth, 768), Color.White);
+                spriteBatch.Draw(rTarg.GetTexture(), new Rectangle(0, 0, 256, 256), new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
                 pass.End();
                 spriteBatch.End();
                 bloomatic.End();
@@ -852,14 +850,14 @@ namespace Rocket_Science
                 spriteBatch.Begin();
                 // The unmodified frame is copied to the screen first, because with bloom on
                 // nothing was drawn to the back buffer directly.
-                spriteBatch.Draw(rTarg.GetTexture(), new Rectangle(0, 0, screenWidth, 768), new Rectangle(0, 0, screenWidth, 768), Color.White);
+                spriteBatch.Draw(rTarg.GetTexture(), new Rectangle(0, 0, screenWidth, screenHeight), new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
                 spriteBatch.End();
                
 
                 // Additive blending adds the glow on top of the frame copy, so it only brightens.
                 // Black areas of bloomTarg leave the image unchanged.
                 spriteBatch.Begin(SpriteBlendMode.Additive);
-                spriteBatch.Draw(bloomTarg.GetTexture(), new Rectangle(0, 0, screenWidth, 768), Color.White);
+                spriteBatch.Draw(bloomTarg.GetTexture(), new Rectangle(0, 0, screenWidth, screenHeight), Color.White);
                 spriteBatch.End();
             }
             // base.Draw runs last so the framework's own components draw after the game's frame.

@@ -31,7 +31,7 @@ namespace Rocket_Science
             // frames. Any transition that sets A back to 255 restarts the fade.
             if (curtainColor.A > 0)
             {
-                curtainColor.A = (--curtainColor.A);
+                --curtainColor.A;
             }
             fuelWidth = rocket.fuel;
             ammoWidth = rocket.ammo;
