@@ -663,7 +663,7 @@ namespace Rocket_Science
                 }   
             }
 
-            //Control Panel
+            //Controls page
             if (gameState == "Controls")
             {
                 // Escape is a keyboard alternative to B for leaving the controls page.
@@ -1216,7 +1216,7 @@ namespace Rocket_Science
                         }
                     }
 
-                    //ODSTACLE HIT
+                    //OBSTACLE HIT
                     foreach (Asteroid a in asteroidList)
                     {
                         // Hitting an obstacle sets EnemyBulletHit, so a collision slows the player
@@ -1466,7 +1466,7 @@ namespace Rocket_Science
                         ufoList.Remove(u);
                     }
 
-                    //OBSTACLE ROTATION
+                    //PICKUP ROTATION
                     foreach (Fuel f in fuelList)
                     {
                         f.rotation = f.rotation + 0.1f;
@@ -1655,7 +1655,7 @@ namespace Rocket_Science
                         enemyBoostTimer = 0;
                     }
 
-                    //ENEMY OBSTACLE MOVEMENT
+                    //PICKUP MOVEMENT
                     foreach (Ammo a in ammoList)
                     {
                         a.position.Y = a.position.Y - a.speed;
